@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class Unit : MonoBehaviour
+{
+	public void Die ()
+	{
+		Destroy(gameObject);
+	}
+}
