@@ -34,6 +34,8 @@
     
             public void TakeDamage(int amt)
             {
+                if(currentHP <= 0)
+                    return;
                 currentHP -= amt;
                 if(camShakeOnHit){
                    Monoton<InputManager>.instance.CamShake();

@@ -1,4 +1,4 @@
-// A plain stand-in for the Unity engine, with a loop that plays frames.
+// A plain stand-in for the Unity engine.
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
